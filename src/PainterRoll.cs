@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class PainterRoll : MonoBehaviour
+{
+    public float speedPaint = 0.1f;
+    // Use this for initialization
+    void Start()
+    {
+       
+    }
+
+    private void OnTriggerEnter(Collider other)
+    {
+        if (other.CompareTag("PaintPatch"))
+        {
+            Color colorAlfaFade = other.GetComponent<MeshRenderer>().material.color;
+            float correntAlfa = colorAlfaFade.a;
+            if (other.GetComponent<MeshRenderer>().material.color.a<1)
+            {
+                
+                
+
+                // Fires only on entry, so a patch gains one frame's worth of alpha: 0.1 × 0.02 s =
+                // 0.002.
+                colorAlfaFade.a += speedPaint * Time.deltaTime;
+                other.GetComponent<MeshRenderer>().material.color = colorAlfaFade;
+                
+            }
+        }
+    }
+}
