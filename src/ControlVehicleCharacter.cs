@@ -61,6 +61,28 @@ public class ControlVehicleCharacter : MonoBehaviour
 
     }
 
+    // The Enter button: the camera and controls go to the vehicle, and the character waits inactive.
+    public void EnterVehicle()
+    {
+        EnterButton.SetActive(false);
+        JoystickCharacter.SetActive(false);
+        ExitButton.SetActive(true);
+        RCCCanvas.SetActive(true);
+        MainCam.GetComponent<SmoothFollow>().enabled = false;
+        MainCam.GetComponent<RCC_Camera>().enabled = true;
+        BrushRotator.StartRotat = CurrentVehicle && CurrentVehicle.name == "CleaningMachine";
+        gameObject.SetActive(false);
+    }
+
+    // The Exit button: OnEnable hands the camera and controls back.
+    public void ExitVehicle()
+    {
+        GameController.ExitVehicle = true;
+        ExitButton.SetActive(false);
+        BrushRotator.StartRotat = false;
+        gameObject.SetActive(true);
+    }
+
     private void OnTriggerExit(Collider Other)
     {
         if (Other.gameObject.tag == "Entrance")
