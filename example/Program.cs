@@ -150,9 +150,10 @@ public static class Program
 
         Load("Square");
         PainterRoll roller = Make<PainterRoll>("Roller");
-        Collider near = Patch(0, 10), far = Patch(5, 30);
-        roller.SendMessage("OnTriggerEnter", near);
-        Console.WriteLine($"6. Roller: alpha {Alpha(near)}");
+        Collider near = Patch(0, 10), far = Patch(5, 30), rolled = Patch(-50, 10);
+        for (int frame = 0; frame < 501; frame++)
+            roller.SendMessage("OnTriggerStay", rolled);
+        Console.WriteLine($"6. Roller, 501 frames: alpha {Alpha(rolled)}");
         Camera main = Make<Camera>("MainCamera", "MainCamera");
         RayCastPaint painter = Make<RayCastPaint>("Painter");
         painter.speedFade = 25;
@@ -170,7 +171,7 @@ public static class Program
             painter.SendMessage("Update");
             Console.WriteLine($"7. Pointer x {x}: alphas {Alpha(near)}, {Alpha(far)}; brush x {painter.PaintBrushObj.transform.position.x}, z {painter.PaintBrushObj.transform.position.z}; 8. level complete {screen.activeSelf}");
         }
-        roller.SendMessage("OnTriggerEnter", near);
+        roller.SendMessage("OnTriggerStay", near);
         Console.WriteLine($"6. Roller, opaque: alpha {Alpha(near)}");
         main.transform.position = new Vector3(0, 0, 15);
         Input.mousePosition = new Vector3(5, 0, 0);

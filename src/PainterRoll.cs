@@ -9,7 +9,7 @@ public class PainterRoll : MonoBehaviour
        
     }
 
-    private void OnTriggerEnter(Collider other)
+    private void OnTriggerStay(Collider other)
     {
         if (other.CompareTag("PaintPatch"))
         {
@@ -20,8 +20,6 @@ public class PainterRoll : MonoBehaviour
                 
                 
 
-                // Fires only on entry, so a patch gains one frame's worth of alpha: 0.1 × 0.02 s =
-                // 0.002.
                 colorAlfaFade.a += speedPaint * Time.deltaTime;
                 other.GetComponent<MeshRenderer>().material.color = colorAlfaFade;
                 
