@@ -14,11 +14,11 @@ public class DragMouseConfig : MonoBehaviour
     public void SetDistance()
     {
         // Looked up on each call, so this works even if the orbit script is created later.
-        DragMouseOrbit To_DMO = FindObjectOfType<DragMouseOrbit>();
+        DragMouseOrbit orbit = FindObjectOfType<DragMouseOrbit>();
 
-        if (!To_DMO) return;
+        if (!orbit) return;
 
-        To_DMO.distance = Distance;
+        orbit.distance = Distance;
 
     }
 
