@@ -65,7 +65,7 @@ public class DiggCheckScale : MonoBehaviour
                 ScalingPatch.transform.localScale -= new Vector3(0, 0.15f, 0);
                 if (CurrentRocks == null)
                 {
-                    CurrentRocks = Instantiate(RockInstantiatePrefab, RockInstantiatePosObj.transform.position, RockInstantiatePosObj.transform.rotation) as GameObject;
+                    CurrentRocks = Instantiate(RockInstantiatePrefab, RockInstantiatePosObj.transform.position, RockInstantiatePosObj.transform.rotation);
                     // Parented to the bucket so the rocks follow it until dropped.
                     CurrentRocks.transform.parent = RockInstantiatePosObj.transform;
                 }

@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class DrillingObj : MonoBehaviour
 {
-    float ScaleDown;
     public GameObject GameControllerObj;
 
     // Start is called before the first frame update
@@ -19,8 +18,7 @@ public class DrillingObj : MonoBehaviour
             {
                 // Shrinks 0.001 in Y each physics step while drilling, so the time to clear
                 // depends on the starting height.
-                ScaleDown = other.transform.localScale.y - 0.001f;
-                other.transform.localScale = new Vector3(other.transform.localScale.x, ScaleDown, other.transform.localScale.z);
+                other.transform.localScale = new Vector3(other.transform.localScale.x, other.transform.localScale.y - 0.001f, other.transform.localScale.z);
                 // The first child is shown while drilling and hidden again on exit.
                 other.transform.GetChild(0).gameObject.SetActive(true);
                 // The check comes after the shrink, so the road is removed once its Y scale goes

@@ -14,7 +14,6 @@ public class PainterRoll : MonoBehaviour
         if (other.CompareTag("PaintPatch"))
         {
             Color colorAlfaFade = other.GetComponent<MeshRenderer>().material.color;
-            float correntAlfa = colorAlfaFade.a;
             if (other.GetComponent<MeshRenderer>().material.color.a<1)
             {
                 
