@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class VungleAdHandler
 {
-	static System.Action OnAdViedoReward;
+	static System.Action OnAdVideoReward;
 
 	static System.Action<AdFinishedEventArgs> OnAdFinishedEvent;
 
