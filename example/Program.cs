@@ -75,12 +75,12 @@ public static class Program
         string untagged = $"Untagged: Enter {player.EnterButton.activeSelf}";
         player.SendMessage("OnTriggerEnter", Entrance("CleaningMachine"));
         player.SendMessage("OnTriggerEnter", Entrance("Crane"));
-        Console.Write($"1. {untagged}; CleaningMachine, Crane: {ControlVehicleCharacter.CurrentVehicle.name}, Enter {player.EnterButton.activeSelf}");
+        Console.Write($"{untagged}; CleaningMachine, Crane: {ControlVehicleCharacter.CurrentVehicle.name}, Enter {player.EnterButton.activeSelf}");
         player.SendMessage("OnTriggerExit", Entrance("Crane"));
         Console.WriteLine($"; left: Enter {player.EnterButton.activeSelf}");
 
         player.SendMessage("OnEnable");
-        Console.Write($"2. Loaded: follow {follow.enabled}, RCC {rcc.enabled}");
+        Console.Write($"Loaded: follow {follow.enabled}, RCC {rcc.enabled}");
         player.EnterVehicle();
         Console.Write($"; in: follow {follow.enabled}, RCC {rcc.enabled}, character {player.gameObject.activeSelf}");
         foreach (BrushRotator brush in brushes)
@@ -88,13 +88,13 @@ public static class Program
         player.ExitVehicle();
         brushes[0].SendMessage("Update");
         Console.WriteLine($"; back: follow {follow.enabled}, RCC {rcc.enabled}, joystick {player.JoystickCharacter.activeSelf}, canvas {player.RCCCanvas.activeSelf}");
-        Console.WriteLine($"3. Brushes before, while and after driving the cleaning machine: {brushes[0].transform.eulerAngles.y}, {brushes[1].transform.eulerAngles.y} degrees");
+        Console.WriteLine($"Brushes before, while and after driving the cleaning machine: {brushes[0].transform.eulerAngles.y}, {brushes[1].transform.eulerAngles.y} degrees");
 
         DragMouseConfig config = Make<DragMouseConfig>("DragMouseConfig");
         config.SetDistance();
         DragMouseOrbit orbit = cam.AddComponent<DragMouseOrbit>();
         config.SetDistance();
-        Console.WriteLine($"9. No orbit camera: nothing set; orbit distance {orbit.distance}");
+        Console.WriteLine($"No orbit camera: nothing set; orbit distance {orbit.distance}");
 
         Load("Quarry");
         ExcavatorControllsDigging digging = Make<ExcavatorControllsDigging>("Excavator");
@@ -112,7 +112,7 @@ public static class Program
         for (int scoop = 1; scoop <= 3; scoop++)
         {
             bucket.SendMessage("OnTriggerEnter", patch);
-            string line = $"4. Scoop {scoop}: trigger {patch.isTrigger}";
+            string line = $"Scoop {scoop}: trigger {patch.isTrigger}";
             digging.PickUpHand();
             bucket.SendMessage("OnTriggerStay", patch);
             bucket.SendMessage("OnTriggerStay", patch);
@@ -133,7 +133,7 @@ public static class Program
         drill.GameControllerObj = game.gameObject;
         Collider[] roads = { Make<BoxCollider>("CrackedRoad", "CrackedRoad"), Make<BoxCollider>("CrackedRoad", "CrackedRoad") };
         drill.SendMessage("OnTriggerStay", roads[0]);
-        Console.WriteLine($"5. Released: height {roads[0].transform.localScale.y}");
+        Console.WriteLine($"Released: height {roads[0].transform.localScale.y}");
         game.DrillButtonDown();
         foreach (Collider road in roads)
         {
@@ -143,9 +143,9 @@ public static class Program
             int steps = 0;
             for (; road.gameObject.activeSelf; steps++)
                 drill.SendMessage("OnTriggerStay", road);
-            Console.Write($"5. Drilled: gone after {steps} steps, dust {dust.activeSelf}");
+            Console.Write($"Drilled: gone after {steps} steps, dust {dust.activeSelf}");
             drill.SendMessage("OnTriggerExit", road);
-            Console.WriteLine($", left: dust {dust.activeSelf}; 8. level complete {screen.activeSelf}");
+            Console.WriteLine($", left: dust {dust.activeSelf}; level complete {screen.activeSelf}");
         }
 
         Load("Square");
@@ -153,7 +153,7 @@ public static class Program
         Collider near = Patch(0, 10), far = Patch(5, 30), rolled = Patch(-50, 10);
         for (int frame = 0; frame < 501; frame++)
             roller.SendMessage("OnTriggerStay", rolled);
-        Console.WriteLine($"6. Roller, 501 frames: alpha {Alpha(rolled)}");
+        Console.WriteLine($"Roller, 501 frames: alpha {Alpha(rolled)}");
         Camera main = Make<Camera>("MainCamera", "MainCamera");
         RayCastPaint painter = Make<RayCastPaint>("Painter");
         painter.speedFade = 25;
@@ -164,25 +164,25 @@ public static class Program
         painter.WalkersAI = new[] { Place("Walker") };
         game.Vehicles = new[] { Place("Excavator"), Place("Truck"), Place("CleaningMachine") };
         painter.SendMessage("Start");
-        Console.WriteLine($"7. Start hid: map camera {!painter.MapCamera.activeSelf}, vehicles {!game.Vehicles[2].activeSelf}, AI {!painter.WalkersAI[0].activeSelf}");
+        Console.WriteLine($"Start hid: map camera {!painter.MapCamera.activeSelf}, vehicles {!game.Vehicles[2].activeSelf}, AI {!painter.WalkersAI[0].activeSelf}");
         foreach (float x in new[] { -5f, 5f, 0, 0, 0 })
         {
             Input.mousePosition = new Vector3(x, 0, 0);
             painter.SendMessage("Update");
-            Console.WriteLine($"7. Pointer x {x}: alphas {Alpha(near)}, {Alpha(far)}; brush x {painter.PaintBrushObj.transform.position.x}, z {painter.PaintBrushObj.transform.position.z}; 8. level complete {screen.activeSelf}");
+            Console.WriteLine($"Pointer x {x}: alphas {Alpha(near)}, {Alpha(far)}; brush x {painter.PaintBrushObj.transform.position.x}, z {painter.PaintBrushObj.transform.position.z}; level complete {screen.activeSelf}");
         }
         roller.SendMessage("OnTriggerStay", near);
-        Console.WriteLine($"6. Roller, opaque: alpha {Alpha(near)}");
+        Console.WriteLine($"Roller, opaque: alpha {Alpha(near)}");
         main.transform.position = new Vector3(0, 0, 15);
         Input.mousePosition = new Vector3(5, 0, 0);
         for (int frame = 0; frame < 3; frame++)
             painter.SendMessage("Update");
-        Console.WriteLine($"7. Camera closer: far alpha {Alpha(far)}; 8. level complete {screen.activeSelf}");
+        Console.WriteLine($"Camera closer: far alpha {Alpha(far)}; level complete {screen.activeSelf}");
 
-        Console.WriteLine($"10. Before Initialize: cached {VungleAdHandler.HasCachedAd()}");
+        Console.WriteLine($"Before Initialize: cached {VungleAdHandler.HasCachedAd()}");
         VungleAdHandler.ShowVideoAd();
         VungleAdHandler.Initialize();
-        Console.WriteLine($"10. After: cached {VungleAdHandler.HasCachedAd()}");
+        Console.WriteLine($"After: cached {VungleAdHandler.HasCachedAd()}");
         VungleAdHandler.ShowVideoAd();
         VungleAdHandler.ShowVideoAdIncentivized();
         VungleAdHandler.ShowVideoAdCustomized();
