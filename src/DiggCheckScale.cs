@@ -43,7 +43,7 @@ public class DiggCheckScale : MonoBehaviour
                     // to 0.6 or less.
                     if (ScalingPatch.transform.localScale.y <= 0.6f)
                     {
-                        ScalingPatch.gameObject.SetActive(false);
+                        ScalingPatch.SetActive(false);
                         GameplayScreensHandler.LevelDidCompleted();
                     }
 
